@@ -6,7 +6,7 @@ namespace Game.Utils.Types {
   [Serializable, JsonConverter(typeof(ProtectedIntConverter))]
   public class ProtectedInt {
     [JsonIgnore]
-    static readonly int m_Multiple = UnityEngine.Random.Range(0, 50);
+    static readonly int m_Mask = UnityEngine.Random.Range(0, 50);
     [JsonProperty("value")]
     int m_Value;
     public ProtectedInt(int val) {
@@ -14,8 +14,8 @@ namespace Game.Utils.Types {
     }
     [JsonIgnore]
     public int Value {
-      get { return m_Value ^ m_Multiple; }
-      set { m_Value = value ^ m_Multiple; }
+      get { return m_Value ^ m_Mask; }
+      set { m_Value = value ^ m_Mask; }
     }
 
     public class ProtectedIntConverter : JsonConverter {
